@@ -16,6 +16,6 @@ public class CarController : MonoBehaviour
     {
         // Positive x turns clockwise.
         transform.Rotate(0, 0, -inputVector.x * turnSpeed * Time.deltaTime);
-        transform.position = transform.position + transform.right * (inputVector.y * speed * Time.deltaTime);
+        transform.position += transform.right * (inputVector.y * speed * Time.deltaTime);
     }
 }
