@@ -7,7 +7,7 @@ public class Human : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        Vector2 direction = (Vector2)(PlayerTank.transform.position - transform.position).normalized;
+        Vector2 direction = (PlayerTank.transform.position - transform.position).normalized;
 
         //to find angle by using direction in vector 3
         float rotationZ = Mathf.Atan2(direction.y, direction.x) * Mathf.Rad2Deg;
